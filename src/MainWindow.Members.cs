@@ -195,14 +195,15 @@ namespace PSTConverterWizard
                     string error = "not uploaded";
                     try
                     {
-                        byte[] data = latin1.GetBytes(message.ToString());
+                        string text = message.ToString();
+                        byte[] data = latin1.GetBytes(text);
                         if (client != null)
                         {
                             client.AppendMessage(folderPath, Aspose.Email.MailMessage.Load(new MemoryStream(data)));
                             appended = true;
                         }
                         else if (imap != null)
-                            appended = imap.AppendMime(folderPath, message.ToString());
+                            appended = imap.AppendMime(folderPath, text);
                         else
                             appended = newImap.UploadMessage(MailBee.Mime.MailMessage.LoadMessage(data), folderPath);
                     }
