@@ -15,14 +15,14 @@ namespace PSTConverterWizard
             this.lblPassword = new System.Windows.Forms.Label();
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.lblDestination = new System.Windows.Forms.Label();
-            this.c1ae481b83b9fdb1a4f8039208f350ef3 = new System.Windows.Forms.TextBox();
+            this.txtDestinationFolder = new System.Windows.Forms.TextBox();
             this.lblProvider = new System.Windows.Forms.Label();
             this.cmbProvider = new System.Windows.Forms.ComboBox();
             this.lblMappingFile = new System.Windows.Forms.Label();
             this.txtMappingFile = new System.Windows.Forms.TextBox();
-            this.c836ef10178add9ac9a573a425a3fdd3e = new System.Windows.Forms.CheckBox();
-            this.c56afaaabe43b3cbd173116fe11e6ebb4 = new System.Windows.Forms.CheckBox();
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48 = new System.Windows.Forms.CheckBox();
+            this.chkFolderMapping = new System.Windows.Forms.CheckBox();
+            this.chkUseChilkat = new System.Windows.Forms.CheckBox();
+            this.chkKeepDirectoryTree = new System.Windows.Forms.CheckBox();
             this.chkMailBee = new System.Windows.Forms.CheckBox();
             this.chkSessionLog = new System.Windows.Forms.CheckBox();
             this.progressBar = new System.Windows.Forms.ProgressBar();
@@ -92,11 +92,11 @@ namespace PSTConverterWizard
             this.lblDestination.Size = new System.Drawing.Size(130, 20);
             this.lblDestination.TabIndex = 10;
             this.lblDestination.Text = "Destination folder:";
-            // c1ae481b83b9fdb1a4f8039208f350ef3
-            this.c1ae481b83b9fdb1a4f8039208f350ef3.Location = new System.Drawing.Point(150, 152);
-            this.c1ae481b83b9fdb1a4f8039208f350ef3.Name = "c1ae481b83b9fdb1a4f8039208f350ef3";
-            this.c1ae481b83b9fdb1a4f8039208f350ef3.Size = new System.Drawing.Size(320, 20);
-            this.c1ae481b83b9fdb1a4f8039208f350ef3.TabIndex = 11;
+            // txtDestinationFolder
+            this.txtDestinationFolder.Location = new System.Drawing.Point(150, 152);
+            this.txtDestinationFolder.Name = "txtDestinationFolder";
+            this.txtDestinationFolder.Size = new System.Drawing.Size(320, 20);
+            this.txtDestinationFolder.TabIndex = 11;
             // lblProvider
             this.lblProvider.Location = new System.Drawing.Point(12, 183);
             this.lblProvider.Name = "lblProvider";
@@ -122,24 +122,24 @@ namespace PSTConverterWizard
             this.txtMappingFile.Name = "txtMappingFile";
             this.txtMappingFile.Size = new System.Drawing.Size(320, 20);
             this.txtMappingFile.TabIndex = 15;
-            // c836ef10178add9ac9a573a425a3fdd3e
-            this.c836ef10178add9ac9a573a425a3fdd3e.Location = new System.Drawing.Point(150, 236);
-            this.c836ef10178add9ac9a573a425a3fdd3e.Name = "c836ef10178add9ac9a573a425a3fdd3e";
-            this.c836ef10178add9ac9a573a425a3fdd3e.Size = new System.Drawing.Size(320, 22);
-            this.c836ef10178add9ac9a573a425a3fdd3e.TabIndex = 16;
-            this.c836ef10178add9ac9a573a425a3fdd3e.Text = "Map folders to mailboxes (mapping file)";
-            // c56afaaabe43b3cbd173116fe11e6ebb4
-            this.c56afaaabe43b3cbd173116fe11e6ebb4.Location = new System.Drawing.Point(150, 262);
-            this.c56afaaabe43b3cbd173116fe11e6ebb4.Name = "c56afaaabe43b3cbd173116fe11e6ebb4";
-            this.c56afaaabe43b3cbd173116fe11e6ebb4.Size = new System.Drawing.Size(320, 22);
-            this.c56afaaabe43b3cbd173116fe11e6ebb4.TabIndex = 17;
-            this.c56afaaabe43b3cbd173116fe11e6ebb4.Text = "Use the Chilkat client";
-            // cf41e4e0ffb1ee339c048ea3d2f2f0d48
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Location = new System.Drawing.Point(150, 288);
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Name = "cf41e4e0ffb1ee339c048ea3d2f2f0d48";
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Size = new System.Drawing.Size(320, 22);
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.TabIndex = 18;
-            this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Text = "Keep the directory tree";
+            // chkFolderMapping
+            this.chkFolderMapping.Location = new System.Drawing.Point(150, 236);
+            this.chkFolderMapping.Name = "chkFolderMapping";
+            this.chkFolderMapping.Size = new System.Drawing.Size(320, 22);
+            this.chkFolderMapping.TabIndex = 16;
+            this.chkFolderMapping.Text = "Map folders to mailboxes (mapping file)";
+            // chkUseChilkat
+            this.chkUseChilkat.Location = new System.Drawing.Point(150, 262);
+            this.chkUseChilkat.Name = "chkUseChilkat";
+            this.chkUseChilkat.Size = new System.Drawing.Size(320, 22);
+            this.chkUseChilkat.TabIndex = 17;
+            this.chkUseChilkat.Text = "Use the Chilkat client";
+            // chkKeepDirectoryTree
+            this.chkKeepDirectoryTree.Location = new System.Drawing.Point(150, 288);
+            this.chkKeepDirectoryTree.Name = "chkKeepDirectoryTree";
+            this.chkKeepDirectoryTree.Size = new System.Drawing.Size(320, 22);
+            this.chkKeepDirectoryTree.TabIndex = 18;
+            this.chkKeepDirectoryTree.Text = "Keep the directory tree";
             // chkMailBee
             this.chkMailBee.Location = new System.Drawing.Point(150, 314);
             this.chkMailBee.Name = "chkMailBee";
@@ -185,14 +185,14 @@ namespace PSTConverterWizard
             this.Controls.Add(this.lblPassword);
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.lblDestination);
-            this.Controls.Add(this.c1ae481b83b9fdb1a4f8039208f350ef3);
+            this.Controls.Add(this.txtDestinationFolder);
             this.Controls.Add(this.lblProvider);
             this.Controls.Add(this.cmbProvider);
             this.Controls.Add(this.lblMappingFile);
             this.Controls.Add(this.txtMappingFile);
-            this.Controls.Add(this.c836ef10178add9ac9a573a425a3fdd3e);
-            this.Controls.Add(this.c56afaaabe43b3cbd173116fe11e6ebb4);
-            this.Controls.Add(this.cf41e4e0ffb1ee339c048ea3d2f2f0d48);
+            this.Controls.Add(this.chkFolderMapping);
+            this.Controls.Add(this.chkUseChilkat);
+            this.Controls.Add(this.chkKeepDirectoryTree);
             this.Controls.Add(this.chkMailBee);
             this.Controls.Add(this.chkSessionLog);
             this.Controls.Add(this.progressBar);
@@ -217,14 +217,14 @@ namespace PSTConverterWizard
         private System.Windows.Forms.Label lblPassword;
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Label lblDestination;
-        private System.Windows.Forms.TextBox c1ae481b83b9fdb1a4f8039208f350ef3;
+        private System.Windows.Forms.TextBox txtDestinationFolder;
         private System.Windows.Forms.Label lblProvider;
         private System.Windows.Forms.ComboBox cmbProvider;
         private System.Windows.Forms.Label lblMappingFile;
         private System.Windows.Forms.TextBox txtMappingFile;
-        private System.Windows.Forms.CheckBox c836ef10178add9ac9a573a425a3fdd3e;
-        private System.Windows.Forms.CheckBox c56afaaabe43b3cbd173116fe11e6ebb4;
-        private System.Windows.Forms.CheckBox cf41e4e0ffb1ee339c048ea3d2f2f0d48;
+        private System.Windows.Forms.CheckBox chkFolderMapping;
+        private System.Windows.Forms.CheckBox chkUseChilkat;
+        private System.Windows.Forms.CheckBox chkKeepDirectoryTree;
         private System.Windows.Forms.CheckBox chkMailBee;
         private System.Windows.Forms.CheckBox chkSessionLog;
         private System.Windows.Forms.ProgressBar progressBar;

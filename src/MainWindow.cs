@@ -28,7 +28,7 @@ namespace PSTConverterWizard
                 // Loop through all the mbox files...
                 for (int counter = 0; counter < srcMboxFiles.Count; counter++)
                 {
-                    if (this.c836ef10178add9ac9a573a425a3fdd3e.Checked == true && this.c836ef10178add9ac9a573a425a3fdd3e.Visible == true)
+                    if (this.chkFolderMapping.Checked == true && this.chkFolderMapping.Visible == true)
                     {
                         // Update the progress bar...
                         this.updateProgressBar(-1);
@@ -64,20 +64,20 @@ namespace PSTConverterWizard
 
                             // The match ignores case, and the first matching entry wins. The same
                             // index i is then used to read the target from
-                            // c6ca671f23a818d3882d019877f47e47a, so the two lists must stay
+                            // mappedMailboxes, so the two lists must stay
                             // aligned. A shorter second list throws, and the inner catch moves on
                             // to the next i.
-                            for (int i = 0; i < c2543437d6c4d1a811d939936c4bb3464.Count; i++)
+                            for (int i = 0; i < mappedFolderNames.Count; i++)
                             {
                                 try
                                 {
-                                    string sesamObFolderName = c2543437d6c4d1a811d939936c4bb3464[i];
+                                    string sesamObFolderName = mappedFolderNames[i];
 
                                     if (currentDirectory.ToLower().Equals(sesamObFolderName.ToLower()) == true)
                                     {
                                         // With no match, folderName stays empty and the lookup
                                         // below decides whether this file goes on.
-                                        folderName = c6ca671f23a818d3882d019877f47e47a[i];
+                                        folderName = mappedMailboxes[i];
                                         break;
                                     }
                                 }
@@ -95,19 +95,19 @@ namespace PSTConverterWizard
                                 bool folderFound = false;
 
                                 // The mapped target has to appear in
-                                // c5002014c95b875c4f64a216151dd8924. That entry, with the value at
-                                // the same index in cd96bac3f5c113005d39da647e0d15364, becomes the
+                                // mailboxNames. That entry, with the value at
+                                // the same index in mailboxPasswords, becomes the
                                 // login pair used by every upload below for this file. If nothing
                                 // matches, the file is skipped.
-                                for (int i = 0; i < c5002014c95b875c4f64a216151dd8924.Count; i++)
+                                for (int i = 0; i < mailboxNames.Count; i++)
                                 {
-                                    if (folderName == c5002014c95b875c4f64a216151dd8924[i])
+                                    if (folderName == mailboxNames[i])
                                     {
                                         folderFound = true;
 
                                         // Assign user name and password...
-                                        c5150a28dd0125b3d7a76ee7137328d71 = c5002014c95b875c4f64a216151dd8924[i];
-                                        c44c0504d074f4f44c7e61de93d8c2318 = cd96bac3f5c113005d39da647e0d15364[i];
+                                        strUserName = mailboxNames[i];
+                                        strPassword = mailboxPasswords[i];
 
                                         break;
                                     }
@@ -154,7 +154,7 @@ namespace PSTConverterWizard
                     // credentials already held in the fields are used.
                     try
                     {
-                        if (this.c56afaaabe43b3cbd173116fe11e6ebb4.Checked == true)
+                        if (this.chkUseChilkat.Checked == true)
                         {
                             Chilkat.Imap imap = null;
 
@@ -171,28 +171,28 @@ namespace PSTConverterWizard
                                 {
 
                                     MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-                                    DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), c067d0c7d4a2438c075333c1cac7898a6, messageBoxButtons, MessageBoxIcon.Error);
+                                    DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
                                     return;
                                 }
                             }
                             catch
                             {
                                 MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-                                DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), c067d0c7d4a2438c075333c1cac7898a6, messageBoxButtons, MessageBoxIcon.Error);
+                                DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
                                 return;
                             }
 
                             imap.Ssl = true;
-                            imap.Port = caa93438c34165cfbec1732f8da38ab75;
+                            imap.Port = imapPort;
                             // The connection always uses SSL on the configured port. If connect
                             // fails, tlsLogin stays true and is never set to false, so the upload
                             // below still runs on the unconnected object.
-                            bool tlsConnected = imap.Connect(c8c442592ef2ae23701aa8393af5baae9);
+                            bool tlsConnected = imap.Connect(strImapHost);
                             bool tlsLogin = true;
 
                             if (tlsConnected == true)
                             {
-                                tlsLogin = imap.Login(c5150a28dd0125b3d7a76ee7137328d71, c44c0504d074f4f44c7e61de93d8c2318);
+                                tlsLogin = imap.Login(strUserName, strPassword);
 
                                 if (tlsLogin == true)
                                 {
@@ -216,7 +216,7 @@ namespace PSTConverterWizard
                                     }
                                     #endregion
 
-                                    string folderPath = this.c1ae481b83b9fdb1a4f8039208f350ef3.Text.ToString();
+                                    string folderPath = this.txtDestinationFolder.Text.ToString();
                                     string mboxInsideFolderPath = string.Empty;
 
                                     try
@@ -224,7 +224,7 @@ namespace PSTConverterWizard
 
                                         // Add files to other destination directly without directory tree...
                                         // 5-27-2021; currentDirectory == parent folder and FileName == child folder, save in separate folder
-                                        if (this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Checked == false)
+                                        if (this.chkKeepDirectoryTree.Checked == false)
                                         {
                                             // Main/Inbox/sub don't add any...
                                             if (c4e9a081d3c732452def753a33a1cdf8f != 29)
@@ -243,7 +243,7 @@ namespace PSTConverterWizard
 
                                                 if (tlsLogin == false)
                                                 {
-                                                    folderPath = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27424) + this.c1ae481b83b9fdb1a4f8039208f350ef3.Text.ToString();
+                                                    folderPath = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27424) + this.txtDestinationFolder.Text.ToString();
 
                                                     tlsLogin = imap.CreateMailbox(folderPath);
 
@@ -251,7 +251,7 @@ namespace PSTConverterWizard
                                                     {
                                                         updateMBOXInnerFolderFlag(folderPath);
 
-                                                        this.ca71b1aaa32219e482d940bfeb1e6820d = true;
+                                                        this.prefixedFolderLayout = true;
 
                                                         folderPath = folderPath + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27525) + FileName;
 
@@ -279,12 +279,12 @@ namespace PSTConverterWizard
                                         // The session and source path are stored in fields before
                                         // ReadFolderStructure is called, so code that reads those
                                         // fields sees the current file.
-                                        c77fde7f2b80d8bac02e21d4d184775be = imap;
+                                        currentChilkatImap = imap;
 
-                                        c31741ef78113aed5f965d60e71914522 = srcMboxFiles[counter].ToString();
+                                        currentSourcePath = srcMboxFiles[counter].ToString();
 
                                         ReadFolderStructure(21, null, folderPath, srcMboxFiles[counter].ToString(),
-                                            "", c5dde49fb070837ee908eae70e4cc86a5, null, imap, null);
+                                            "", msgReport, null, imap, null);
 
                                         // Disconnect mailserver...
                                         try
@@ -306,19 +306,19 @@ namespace PSTConverterWizard
                                         {
                                             string messageText = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25941);
 
-                                            DialogResult dialogResult = MessageBox.Show(messageText, c067d0c7d4a2438c075333c1cac7898a6, messageBoxButtons, MessageBoxIcon.Warning);
+                                            DialogResult dialogResult = MessageBox.Show(messageText, messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
 
                                             System.Diagnostics.Process.Start(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26407));
                                         }
                                         else if (this.c4e9a081d3c732452def753a33a1cdf8f == 15)
                                         {
-                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26506), c067d0c7d4a2438c075333c1cac7898a6, messageBoxButtons, MessageBoxIcon.Warning);
+                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26506), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
 
                                             System.Diagnostics.Process.Start(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27012));
                                         }
                                         else if (this.c4e9a081d3c732452def753a33a1cdf8f == 29 || this.c4e9a081d3c732452def753a33a1cdf8f == 30 || this.c4e9a081d3c732452def753a33a1cdf8f == 27)
                                         {
-                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27127), c067d0c7d4a2438c075333c1cac7898a6, messageBoxButtons, MessageBoxIcon.Warning);
+                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27127), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
                                         }
 
                                         showMsgReport();
@@ -350,15 +350,15 @@ namespace PSTConverterWizard
                             }
                             #endregion
 
-                            string folderPath = this.c1ae481b83b9fdb1a4f8039208f350ef3.Text.ToString();
+                            string folderPath = this.txtDestinationFolder.Text.ToString();
 
                             string mboxInsideFolderPath = string.Empty;
 
                             // A value of 0 chooses the Aspose ImapClient. Any other value chooses
                             // MailBee. The same check decides the cleanup after the upload.
-                            if (this.c6526295a6f074051aff2d2064a0361a9 == 0)
+                            if (this.imapClientType == 0)
                             {
-                                client = new ImapClient(this.c8c442592ef2ae23701aa8393af5baae9, this.caa93438c34165cfbec1732f8da38ab75, this.c5150a28dd0125b3d7a76ee7137328d71, this.c44c0504d074f4f44c7e61de93d8c2318);
+                                client = new ImapClient(this.strImapHost, this.imapPort, this.strUserName, this.strPassword);
                                 // The timeout is in milliseconds, so 400000 is 400 seconds, which
                                 // leaves room for large appends.
                                 client.Timeout = 400000;
@@ -367,12 +367,12 @@ namespace PSTConverterWizard
                                 // 5-27-2021; currentDirectory == parent folder and FileName == child folder, save in separate folder
                                 try
                                 {
-                                    if (this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Checked == false)
+                                    if (this.chkKeepDirectoryTree.Checked == false)
                                     {
                                         // Main/Inbox/sub don't add any...
                                         if (c4e9a081d3c732452def753a33a1cdf8f != 29)
                                         {
-                                            if (this.ca71b1aaa32219e482d940bfeb1e6820d == true)
+                                            if (this.prefixedFolderLayout == true)
                                             {
                                                 // When the prefixed layout was used earlier in this
                                                 // run, the separator text in the file name is
@@ -406,7 +406,7 @@ namespace PSTConverterWizard
 
                                 }
 
-                                this.c0b071748372e3964914cf6e782d5d0e5 = client;
+                                this.currentImapClient = client;
                             }
                             else
                             {
@@ -414,22 +414,22 @@ namespace PSTConverterWizard
                                 {
                                     newImap = new MailBee.ImapMail.Imap();
 
-                                    bool imapconnect = newImap.Connect(this.c8c442592ef2ae23701aa8393af5baae9, this.caa93438c34165cfbec1732f8da38ab75);
+                                    bool imapconnect = newImap.Connect(this.strImapHost, this.imapPort);
 
                                     if (imapconnect == true)
                                     {
-                                        bool tlsLogin = newImap.Login(this.c5150a28dd0125b3d7a76ee7137328d71, this.c44c0504d074f4f44c7e61de93d8c2318);
+                                        bool tlsLogin = newImap.Login(this.strUserName, this.strPassword);
 
                                         if (tlsLogin == true)
                                         {
                                             // Add files to other destination directly without directory tree...
                                             // 5-27-2021; currentDirectory == parent folder and FileName == child folder
-                                            if (this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Checked == false)
+                                            if (this.chkKeepDirectoryTree.Checked == false)
                                             {
                                                 // Main/Inbox/sub don't add any...
                                                 if (c4e9a081d3c732452def753a33a1cdf8f != 29)
                                                 {
-                                                    if (this.ca71b1aaa32219e482d940bfeb1e6820d == true)
+                                                    if (this.prefixedFolderLayout == true)
                                                     {
                                                         FileName = FileName.Replace(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27525), A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(7604));
 
@@ -456,7 +456,7 @@ namespace PSTConverterWizard
                                                 folderPath = string.Empty;
                                             }
 
-                                            this.cd2263c2069b095979d84e6a1edd36921 = newImap;
+                                            this.currentMailBeeImap = newImap;
 
                                             // To get log for IMAP address...
                                             try
@@ -465,11 +465,11 @@ namespace PSTConverterWizard
                                                 // is set. The log file is stored next to the other
                                                 // logs, and its size cap is 5242880 bytes, which is
                                                 // 5 MB.
-                                                if (this.cb735a547a1ae5fa3d1be36bcdabcaa23 == true)
+                                                if (this.writeImapSessionLog == true)
                                                 {
                                                     // Useful for troubleshooting and logging of errors... 
                                                     newImap.Log.Enabled = true;
-                                                    newImap.Log.Filename = this.c8845c6694b016cd6a597526c95095ba1 + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(28577);
+                                                    newImap.Log.Filename = this.logFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(28577);
                                                     newImap.Log.MaxSize = 5242880; // 5MB of memory (by default 100KB).
                                                 }
                                             }
@@ -485,15 +485,15 @@ namespace PSTConverterWizard
 
                             // This runs even if connect or login failed inside the swallowed try,
                             // so ReadFolderStructure can receive a session that is not logged in.
-                            c31741ef78113aed5f965d60e71914522 = srcMboxFiles[counter].ToString();
+                            currentSourcePath = srcMboxFiles[counter].ToString();
 
                             ReadFolderStructure(21, null, folderPath, srcMboxFiles[counter].ToString(),
-                                "", c5dde49fb070837ee908eae70e4cc86a5, client, null, newImap);
+                                "", msgReport, client, null, newImap);
 
                             // Dispose client and stream, remove file from temporary location...
                             try
                             {
-                                if (this.c6526295a6f074051aff2d2064a0361a9 == 0)
+                                if (this.imapClientType == 0)
                                     client.Dispose();
                                 else
                                     newImap.Disconnect();
@@ -514,12 +514,12 @@ namespace PSTConverterWizard
                 }
 
                 // Write success log path...
-                string successLog_FilePath = this.c1ae481b83b9fdb1a4f8039208f350ef3.Text.Trim();
+                string successLog_FilePath = this.txtDestinationFolder.Text.Trim();
                 string successMessage = string.Empty;
                 // With the directory tree option, the log path shown is a fixed text instead of
                 // the chosen folder. The message text depends on whether the run was stopped and
                 // on the provider code. Any other code gets only the stopped or finished text.
-                if (this.cf41e4e0ffb1ee339c048ea3d2f2f0d48.Checked == true)
+                if (this.chkKeepDirectoryTree.Checked == true)
                 {
                     successLog_FilePath = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(28594);
 
@@ -588,11 +588,11 @@ namespace PSTConverterWizard
                     {
                         // An info line is added only when the folder exists and holds at least one
                         // matching file. A missing folder throws, and the catch ignores it.
-                        String[] filesFound = System.IO.Directory.GetFiles(c8fa06f197c78c4849bf6b3bd28e4c5de + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30662), A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(1117), System.IO.SearchOption.AllDirectories);
+                        String[] filesFound = System.IO.Directory.GetFiles(outputFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30662), A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(1117), System.IO.SearchOption.AllDirectories);
 
                         if (filesFound.Length > 0)
                         {
-                            string folderInfoStr = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30687) + c8fa06f197c78c4849bf6b3bd28e4c5de + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30662);
+                            string folderInfoStr = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30687) + outputFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30662);
 
                             this.update_ErrorInfo(folderInfoStr);
                         }
@@ -602,11 +602,11 @@ namespace PSTConverterWizard
                     // Check Log
                     try
                     {
-                        String[] filesFound = System.IO.Directory.GetFiles(c8fa06f197c78c4849bf6b3bd28e4c5de + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30819), A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(1117), System.IO.SearchOption.AllDirectories);
+                        String[] filesFound = System.IO.Directory.GetFiles(outputFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30819), A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(1117), System.IO.SearchOption.AllDirectories);
 
                         if (filesFound.Length > 0)
                         {
-                            string folderInfoStr = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30834) + c8fa06f197c78c4849bf6b3bd28e4c5de + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30819);
+                            string folderInfoStr = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30834) + outputFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(30819);
 
                             this.update_ErrorInfo(folderInfoStr);
                         }
@@ -624,17 +624,17 @@ namespace PSTConverterWizard
 
                 // The summary is shown after showMsgReport. A second notice follows only when that
                 // flag is set.
-                System.Windows.Forms.DialogResult result = MainWindow.TopMostMessageBox.Show(successMessage, c067d0c7d4a2438c075333c1cac7898a6);
+                System.Windows.Forms.DialogResult result = MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
 
-                if (this.cdd8eba1267bd6eef1a6e0e6902cb7abc == true)
+                if (this.messageNotUploaded == true)
                 {
                     successMessage = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(28220);
 
-                    result = MainWindow.TopMostMessageBox.Show(successMessage, c067d0c7d4a2438c075333c1cac7898a6);
+                    result = MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
                 }
 
                 // Open log file...
-                string logFilePath_Msg = this.c8845c6694b016cd6a597526c95095ba1 + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(5917);
+                string logFilePath_Msg = this.logFolder + A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(5917);
 
                 // The log file is opened only when it exists, so a run that wrote no log opens
                 // nothing.

@@ -30,14 +30,14 @@ public class ImportTests : IDisposable
                 imap.Inbox.AddFlags(UniqueIdRange.All, MessageFlags.Deleted, true);
                 imap.Inbox.Expunge();
             });
-        window.c8fa06f197c78c4849bf6b3bd28e4c5de = source + "-out" + Path.DirectorySeparatorChar;
+        window.outputFolder = source + "-out" + Path.DirectorySeparatorChar;
         window.Show();
         Set("txtSourceFolder", source);
         Set("txtServer", "127.0.0.1");
         Set("txtPort", "10143");
         Set("txtUserName", "alice");
         Set("txtPassword", "alice-pass");
-        Set("c1ae481b83b9fdb1a4f8039208f350ef3", "Archive");
+        Set("txtDestinationFolder", "Archive");
     }
 
     public void Dispose()
@@ -67,7 +67,7 @@ public class ImportTests : IDisposable
 
     string Log()
     {
-        return File.ReadAllText(window.c8845c6694b016cd6a597526c95095ba1 + Hidden(5917));
+        return File.ReadAllText(window.logFolder + Hidden(5917));
     }
 
     // Writes an MBOX file of count messages; a body line starting "From " is escaped as ">From ".
@@ -144,7 +144,7 @@ public class ImportTests : IDisposable
         Start();
 
         AssertDefaultInput();
-        string session = File.ReadAllText(window.c8845c6694b016cd6a597526c95095ba1 + Hidden(28577));
+        string session = File.ReadAllText(window.logFolder + Hidden(28577));
         Assert.Equal(5, session.Split(new[] { " APPEND " }, StringSplitOptions.None).Length - 1);
     }
 
@@ -181,7 +181,7 @@ public class ImportTests : IDisposable
     public void ChilkatLicenceCheckRefusesAndEndsTheRun()
     {
         Mbox("Inbox", 2);
-        Check("c56afaaabe43b3cbd173116fe11e6ebb4");
+        Check("chkUseChilkat");
         Start();
 
         Assert.Equal(new[] { window.Text }, captions);
@@ -195,7 +195,7 @@ public class ImportTests : IDisposable
     {
         Mbox("Inbox", 2);
         Mbox(Path.Combine("G1", "Sent"), 3);
-        Check("cf41e4e0ffb1ee339c048ea3d2f2f0d48");
+        Check("chkKeepDirectoryTree");
         if (mailBee)
             Check("chkMailBee");
         Start();
@@ -207,7 +207,7 @@ public class ImportTests : IDisposable
     {
         File.WriteAllLines(source + ".map", lines);
         Set("txtMappingFile", source + ".map");
-        Check("c836ef10178add9ac9a573a425a3fdd3e");
+        Check("chkFolderMapping");
     }
 
     [Fact]
