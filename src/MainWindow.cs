@@ -171,14 +171,14 @@ namespace PSTConverterWizard
                                 {
 
                                     MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-                                    DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
+                                    MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
                                     return;
                                 }
                             }
                             catch
                             {
                                 MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
-                                DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
+                                MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25376), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Error);
                                 return;
                             }
 
@@ -216,8 +216,7 @@ namespace PSTConverterWizard
                                     }
                                     #endregion
 
-                                    string folderPath = this.txtDestinationFolder.Text.ToString();
-                                    string mboxInsideFolderPath = string.Empty;
+                                    string folderPath = this.txtDestinationFolder.Text;
 
                                     try
                                     {                   
@@ -243,7 +242,7 @@ namespace PSTConverterWizard
 
                                                 if (tlsLogin == false)
                                                 {
-                                                    folderPath = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27424) + this.txtDestinationFolder.Text.ToString();
+                                                    folderPath = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27424) + this.txtDestinationFolder.Text;
 
                                                     tlsLogin = imap.CreateMailbox(folderPath);
 
@@ -306,19 +305,19 @@ namespace PSTConverterWizard
                                         {
                                             string messageText = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(25941);
 
-                                            DialogResult dialogResult = MessageBox.Show(messageText, messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
+                                            MessageBox.Show(messageText, messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
 
                                             System.Diagnostics.Process.Start(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26407));
                                         }
                                         else if (this.c4e9a081d3c732452def753a33a1cdf8f == 15)
                                         {
-                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26506), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
+                                            MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(26506), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
 
                                             System.Diagnostics.Process.Start(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27012));
                                         }
                                         else if (this.c4e9a081d3c732452def753a33a1cdf8f == 29 || this.c4e9a081d3c732452def753a33a1cdf8f == 30 || this.c4e9a081d3c732452def753a33a1cdf8f == 27)
                                         {
-                                            DialogResult dialogResult = MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27127), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
+                                            MessageBox.Show(A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(27127), messageBoxCaption, messageBoxButtons, MessageBoxIcon.Warning);
                                         }
 
                                         showMsgReport();
@@ -350,9 +349,7 @@ namespace PSTConverterWizard
                             }
                             #endregion
 
-                            string folderPath = this.txtDestinationFolder.Text.ToString();
-
-                            string mboxInsideFolderPath = string.Empty;
+                            string folderPath = this.txtDestinationFolder.Text;
 
                             // A value of 0 chooses the Aspose ImapClient. Any other value chooses
                             // MailBee. The same check decides the cleanup after the upload.
@@ -624,13 +621,13 @@ namespace PSTConverterWizard
 
                 // The summary is shown after showMsgReport. A second notice follows only when that
                 // flag is set.
-                System.Windows.Forms.DialogResult result = MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
+                MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
 
                 if (this.messageNotUploaded == true)
                 {
                     successMessage = A.c48f1fad5cdfd02287b0d66ddd1bbebb8.c2f1822edaf54fae99fbbeee7226e5689(28220);
 
-                    result = MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
+                    MainWindow.TopMostMessageBox.Show(successMessage, messageBoxCaption);
                 }
 
                 // Open log file...
